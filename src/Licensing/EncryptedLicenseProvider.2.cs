@@ -29,6 +29,42 @@ namespace Licensing
 		}
 		
 		/// <summary>
+		/// The check itself. The key saved in the context comes first, else the licence file
+		/// beside the licensed assembly. Only a key whose machine part is this machine's key, built
+		/// from the six flags, and whose signature the provider's key verifies gives a License.
+		/// Otherwise it throws when ab is set and returns null when it is not.
+		/// </summary>
+		private License epfyDeoyp(LicenseContext e, Type z, object aa, bool ab, bool ac, bool ad, bool ae, string af, string ag, object ah, bool ai, bool aj, bool ak) {
+			try {
+				string al = e == null ? null : e.GetSavedLicenseKey(z, null);
+				if (string.IsNullOrEmpty(al) && FileExists(FormatLicensePath(af))) {
+					al = Encoding.Unicode.GetString(ReadAllBytes(FormatLicensePath(af)));
+				}
+				string[] am = (al ?? "").Split(new char[] { '\n' }, 2);
+				if (am.Length == 2 && am[0] == BuildMachineKey(ac, ad, ae, ai, aj, ak)
+					&& VerifySignature(CreateRsaSignatureKey(ResourceLoader.ReadSectionString(13400)), Encoding.Unicode.GetBytes(am[0]), Convert.FromBase64String(am[1]))) {
+					return new TrialLicense(this, al);
+				}
+			} catch {
+			}
+			if (ab) {
+				throw new LicenseException(z);
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Decrypts a Base64 text with the provider's KeyBytes and IvBytes.
+		/// </summary>
+		internal static string DecryptString(string e) {
+			using (SymmetricAlgorithm z = Rijndael.Create()) {
+				SetCipherMode(z, CipherMode.CBC);
+				byte[] aa = Convert.FromBase64String(e);
+				return Encoding.Unicode.GetString(z.CreateDecryptor(KeyBytes, IvBytes).TransformFinalBlock(aa, 0, aa.Length));
+			}
+		}
+
+		/// <summary>
 		/// Runs the full check once per process against LicenseTypeHolder. The flag is set before
 		/// the call, so a re-entrant call from inside the check does not start a second one.
 		/// </summary>
@@ -108,7 +144,7 @@ namespace Licensing
 		/// </summary>
 		internal void InitializeState(int e) {
 			lastReadCount = (uint)e;
-			bytesRead = evDev5JoIy;
+			bytesRead = PrimeSeedA;
 			eolesmYwgA = PrimeSeedB;
 			handleValue = PrimeSeedC;
 		}

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Text;
 using System.Web.Services.Protocols;
-using Automation.Core.Integration;
-using TA.Automation;
 
 namespace Licensing
 {

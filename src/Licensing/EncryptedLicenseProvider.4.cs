@@ -10,6 +10,7 @@ using System.Security.Cryptography;
 using System.Text;
 using MemoryLoader;
 using Microsoft.Win32;
+using RsaKey = Licensing.SignatureKey;
 
 namespace Licensing
 {

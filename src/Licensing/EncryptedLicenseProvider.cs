@@ -44,8 +44,8 @@ namespace Licensing
         private const uint KindTwo = 2;
         private const uint KindThree = 3;
         private const uint KindFour = 4;
-        internal static object InitLock;
-        internal static object HashLock;
+        internal static object InitLock = new object();
+        internal static object HashLock = new object();
         private static SortedList ValueTable;
         private static SortedList KeyTable;
         private static bool tablesLoaded;
@@ -59,6 +59,12 @@ namespace Licensing
         internal static extern bool TerminateProcess(IntPtr processHandle, int exitCode);
         private uint lastReadCount;
         private uint bytesRead;
+        private uint eolesmYwgA;
+        /// <summary>
+        /// Set while GetLicense runs on this instance; eahegNpC7A is its lock.
+        /// </summary>
+        private bool etheh5NNR4;
+        private readonly object eahegNpC7A = new object();
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern uint GetFileSize(uint fileHandle, IntPtr fileSizeHigh);
         [DllImport("kernel32.dll", SetLastError = true)]

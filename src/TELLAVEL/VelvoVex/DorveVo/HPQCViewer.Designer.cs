@@ -28,22 +28,22 @@ namespace TELLAVEL.VelvoVex.DorveVo
         /// </summary>
         private void InitializeComponent()
         {
-            this.pnlHPQCViewerHeader = new TELLAVEL.CustomControls.AAPanel();
-            this.btnLinkTestSets = new TELLAVEL.CustomControls.AACommandButton();
-            this.txtlinkedtovalue = new TELLAVEL.CustomControls.AATextBox();
-            this.aaLabel3 = new TELLAVEL.CustomControls.AALabel();
-            this.cmbProjects = new TELLAVEL.CustomControls.AACombobox();
-            this.lblproject = new TELLAVEL.CustomControls.AALabel();
-            this.lblDomain = new TELLAVEL.CustomControls.AALabel();
-            this.cmbDomains = new TELLAVEL.CustomControls.AACombobox();
-            this.PnlLink = new TELLAVEL.CustomControls.AAPanel();
-            this.aaLabel2 = new TELLAVEL.CustomControls.AALabel();
-            this.LstviewHPQC = new TELLAVEL.CustomControls.AAListView();
+            this.pnlHPQCViewerHeader = new TA.CustomControls.AAPanel();
+            this.btnLinkTestSets = new TA.CustomControls.AACommandButton();
+            this.txtlinkedtovalue = new TA.CustomControls.AATextBox();
+            this.aaLabel3 = new TA.CustomControls.AALabel();
+            this.cmbProjects = new TA.CustomControls.AACombobox();
+            this.lblproject = new TA.CustomControls.AALabel();
+            this.lblDomain = new TA.CustomControls.AALabel();
+            this.cmbDomains = new TA.CustomControls.AACombobox();
+            this.PnlLink = new TA.CustomControls.AAPanel();
+            this.aaLabel2 = new TA.CustomControls.AALabel();
+            this.LstviewHPQC = new TA.CustomControls.AAListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.aaLineControl1 = new TELLAVEL.CustomControls.AALineControl();
-            this.btnSaveHPQC = new TELLAVEL.CustomControls.AACommandButton();
-            this.lblTestSet = new TELLAVEL.CustomControls.AALabel();
+            this.aaLineControl1 = new TA.CustomControls.AALineControl();
+            this.btnSaveHPQC = new TA.CustomControls.AACommandButton();
+            this.lblTestSet = new TA.CustomControls.AALabel();
             this.picHpqcClose = new System.Windows.Forms.PictureBox();
             this.pnlHPQCViewerHeader.SuspendLayout();
             this.PnlLink.SuspendLayout();
@@ -84,7 +84,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.btnLinkTestSets.Cursor = System.Windows.Forms.Cursors.Default;
             this.btnLinkTestSets.IsDefault = false;
             this.btnLinkTestSets.Location = new System.Drawing.Point(16, 130);
-            this.btnLinkTestSets.MousePointer = TELLAVEL.CustomControls.AACommandButton.MouseSymbol.Arrow;
+            this.btnLinkTestSets.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Arrow;
             this.btnLinkTestSets.Name = "btnLinkTestSets";
             this.btnLinkTestSets.Size = new System.Drawing.Size(68, 24);
             this.btnLinkTestSets.TabIndex = 6;
@@ -264,7 +264,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.btnSaveHPQC.Cursor = System.Windows.Forms.Cursors.Default;
             this.btnSaveHPQC.IsDefault = false;
             this.btnSaveHPQC.Location = new System.Drawing.Point(13, 227);
-            this.btnSaveHPQC.MousePointer = TELLAVEL.CustomControls.AACommandButton.MouseSymbol.Arrow;
+            this.btnSaveHPQC.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Arrow;
             this.btnSaveHPQC.Name = "btnSaveHPQC";
             this.btnSaveHPQC.Size = new System.Drawing.Size(68, 24);
             this.btnSaveHPQC.TabIndex = 10;
@@ -319,22 +319,22 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
         #endregion
 
-        private TELLAVEL.CustomControls.AAPanel pnlHPQCViewerHeader;
-        private TELLAVEL.CustomControls.AALabel lblproject;
-        private TELLAVEL.CustomControls.AALabel lblDomain;
-        public TELLAVEL.CustomControls.AACombobox cmbDomains;
-        public TELLAVEL.CustomControls.AACombobox cmbProjects;
-        public TELLAVEL.CustomControls.AATextBox txtlinkedtovalue;
-        private TELLAVEL.CustomControls.AALabel aaLabel3;
-        private TELLAVEL.CustomControls.AACommandButton btnLinkTestSets;
-        public TELLAVEL.CustomControls.AAListView LstviewHPQC;
+        private TA.CustomControls.AAPanel pnlHPQCViewerHeader;
+        private TA.CustomControls.AALabel lblproject;
+        private TA.CustomControls.AALabel lblDomain;
+        public TA.CustomControls.AACombobox cmbDomains;
+        public TA.CustomControls.AACombobox cmbProjects;
+        public TA.CustomControls.AATextBox txtlinkedtovalue;
+        private TA.CustomControls.AALabel aaLabel3;
+        private TA.CustomControls.AACommandButton btnLinkTestSets;
+        public TA.CustomControls.AAListView LstviewHPQC;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
-        private TELLAVEL.CustomControls.AALineControl aaLineControl1;
-        private TELLAVEL.CustomControls.AALabel aaLabel2;
-        public TELLAVEL.CustomControls.AAPanel PnlLink;
+        private TA.CustomControls.AALineControl aaLineControl1;
+        private TA.CustomControls.AALabel aaLabel2;
+        public TA.CustomControls.AAPanel PnlLink;
         private System.Windows.Forms.PictureBox picHpqcClose;
-        private TELLAVEL.CustomControls.AACommandButton btnSaveHPQC;
-        private TELLAVEL.CustomControls.AALabel lblTestSet;
+        private TA.CustomControls.AACommandButton btnSaveHPQC;
+        private TA.CustomControls.AALabel lblTestSet;
     }
 }

@@ -1,4 +1,4 @@
-using TELLAVEL.CustomControls;
+using TA.CustomControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

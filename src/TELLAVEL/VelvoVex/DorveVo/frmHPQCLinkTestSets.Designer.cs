@@ -364,6 +364,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.Text = "Link with HP QC Test Sets";
             this.Load += new System.EventHandler(this.frmHPQCLinkTestSets_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmHPQCLinkTestSets_KeyDown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmHPQCLinkTestSets_FormClosed);
             this.aaPanel1.ResumeLayout(false);
             this.aaPanel1.PerformLayout();
             this.aaPanel2.ResumeLayout(false);

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using TELLAVEL.VelvoVex.DorveVo;
 using Automation;
 using Automation.Common;
-using Automation.Core.TaskModel;
 using Automation.Core.CommonFiles.RunSuite;
 
 

@@ -353,6 +353,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.Text = "Select Tests";
             this.Load += new System.EventHandler(this.frmHPQCLinkTests_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmHPQCLinkTests_KeyDown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmHPQCLinkTests_FormClosed);
             this.ccpLinkTests.ResumeLayout(false);
             this.ccpLinkTests.PerformLayout();
             this.pnlAvailableTests.ResumeLayout(false);

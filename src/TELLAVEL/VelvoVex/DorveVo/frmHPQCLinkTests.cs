@@ -657,8 +657,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
         /// <summary>
         /// Aborting the threads keeps them from touching HPQC or calling Invoke on a disposed form
-        /// after close. This handler has a FormClosed signature but is not wired up in
-        /// InitializeComponent.
+        /// after close.
         /// </summary>
         private void frmHPQCLinkTests_FormClosed(object sender, FormClosedEventArgs e)
         {
