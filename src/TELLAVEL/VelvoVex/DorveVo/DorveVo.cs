@@ -330,8 +330,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
                 System.Windows.Forms.Application.DoEvents();
                 int ch = 0;
-                // Only the existence of a test set with this exact name is checked here. The index
-                // written to ch is ignored, and the first entry of the list is used below.
+                // ch is the position of the test set with this exact name in the list.
                 if (IsResourceExits(tests, _linkedTestSetPath, out ch) == false)
                     return TDAPIOLELib.tagTDAPI_ERRORCODES.TDAPIERR_CMD_FAILED.ToString();
 
@@ -339,9 +338,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 if (test == null)
                     return ((TDAPIOLELib.tagTDAPI_ERRORCODES)1380).ToString();
 
-                // OTA lists are 1-based, so index 1 is the first test set FindTestSets returned.
-                // It is not necessarily the one whose name matched exactly.
-                TDAPIOLELib.TestSet tsSelected = (TDAPIOLELib.TestSet)tests[1];
+                // OTA lists are 1-based, as the position in ch is.
+                TDAPIOLELib.TestSet tsSelected = (TDAPIOLELib.TestSet)tests[ch];
                 TDAPIOLELib.TSTestFactory tsTestFactory = (TDAPIOLELib.TSTestFactory)tsSelected.TSTestFactory;
                 TDAPIOLELib.TDFilter filter = (TDAPIOLELib.TDFilter)tsTestFactory.Filter;
                 // Filtering on test_id limits the list to instances of this one test inside the
@@ -369,15 +367,13 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 // The run is added afterward through AddTestRun, and its error text becomes this
                 // method's result.
                 tsTest.Status = qcStatus;
-                tsTest.set_Field("TS_EXEC_STATUS", startTime);
+                tsTest.set_Field("TS_EXEC_STATUS", qcStatus);
                 tsTest.set_Field("TS_EXEC_DATE", startTime);
 
                 tsTest.Post();
 
                 System.Windows.Forms.Application.DoEvents();
-                // EndTime is passed in to this method but never used. startTime is written to both
-                // the status and date fields above, and to duration and date in the run.
-                result = AddTestRun(tsTest, _linkedTestPath, qcStatus, startTime);
+                result = AddTestRun(tsTest, _linkedTestPath, qcStatus, startTime, endTime);
             }
             catch (Exception exp)
             {
@@ -388,7 +384,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             return result;
         }
 
-        private string AddTestRun(TDAPIOLELib.TSTest tsTest, string testName, string qcStatus, string startTime)
+        private string AddTestRun(TDAPIOLELib.TSTest tsTest, string testName, string qcStatus, string startTime, string endTime)
         {
             string result = string.Empty;
 
@@ -405,7 +401,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 // "Run0305_14_07", so two runs in the same minute share a name.
                 run.Name = "Run" + DateTime.Now.ToString("MMdd_HH_mm");
 
-                run.set_Field("RN_DURATION", startTime);
+                run.set_Field("RN_DURATION", (int)(DateTime.Parse(endTime) - DateTime.Parse(startTime)).TotalSeconds);
                 run.set_Field("RN_EXECUTION_DATE", startTime);
 
                 run.set_Field("RN_HOST", qcHost);
@@ -535,9 +531,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
         }
 
         /// <summary>
-        /// Returns true on the first test set with an exactly equal, case-sensitive name. The out
-        /// value is then always 1, never the position of the match, and it is 0 when nothing
-        /// matches.
+        /// Returns true on the first test set with an exactly equal, case-sensitive name, with the
+        /// 1-based position of that match in the out value.
         /// </summary>
         private bool IsResourceExits(TDAPIOLELib.List listT, string selectedTestset, out int inde)
         {
@@ -546,12 +541,10 @@ namespace TELLAVEL.VelvoVex.DorveVo
             {
                 foreach (TDAPIOLELib.TestSet myTestSet in listT)
                 {
+                    inde = inde + 1;
                     if
                     (myTestSet.Name.Equals(selectedTestset))
                     {
-                        // inde starts at 0 and is set before returning, so a true result always
-                        // gives 1.
-                        inde = inde + 1;
                         return true;
                     }
                 }
@@ -703,7 +696,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
                     System.Windows.Forms.Application.DoEvents();
                     // IsResourceExits resets ch, so this starting value is overwritten. After a
-                    // match ch is always 1, which picks the first list entry.
+                    // match ch is the position of the test set with the exact name.
                     int ch = 1;
 
                     if (IsResourceExits(tests, _linkedTestSetPath, out ch) == false)
@@ -754,10 +747,9 @@ namespace TELLAVEL.VelvoVex.DorveVo
             catch (Exception exp)
             {
                 Log.Write(Log.Modules.HPQCIntegration, Log.LogTypes.Error, "Failed to add test to test set on HPQC.", String.Empty, exp);
+                return exp.Message;
             }
 
-            // Always returns an empty string. Failures are only logged, so callers cannot tell
-            // success from failure by the result.
             return String.Empty;
         }
 
@@ -1211,7 +1203,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
                         if (tsExistingFolder != null)
                         {
-                            DialogResult isLink = MessageBox.Show(ErrMsgHPQCTestSetExists, Routines.GetProductTitle(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                            DialogResult isLink = MessageBox.Show(ErrMsgHPQCFolderxists, Routines.GetProductTitle(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                             if (isLink.Equals(DialogResult.Yes))
                             {
@@ -1271,15 +1263,16 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
                         if (tsExisting != null)
                         {
-                            DialogResult isLink = MessageBox.Show(ErrMsgHPQCTestExists, Routines.GetProductTitle(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                            DialogResult isLink = MessageBox.Show(ErrMsgHPQCTestSetExists, Routines.GetProductTitle(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
+                            // Overwrite replaces the existing test set; answering No leaves
+                            // everything as it was.
                             if (isLink.Equals(DialogResult.Yes))
                             {
-                                // A new test set is added whether the user answers Yes or No.
-                                // Answering No leaves two test sets with the same name in the
-                                // folder.
                                 tsFactory.RemoveItem(tsExisting);
                             }
+                            else
+                                return result;
                         }
 
                         tsExisting = (TDAPIOLELib.TestSet)tsFactory.AddItem(NewName);
@@ -1315,8 +1308,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
                     if (tsSelectedFolder != null)
                     {
-                        // An existing test counts as a duplicate only when both its name and its
-                        // TS_SUBJECT equal this folder's name.
+                        // An existing test counts as a duplicate only when its name equals the new
+                        // name and its TS_SUBJECT is this folder's NodeID.
                         TDAPIOLELib.List tsList = tsSelectedFolder.FindTests(NewName);
 
                         TDAPIOLELib.Test tsExisting = null;
@@ -1326,7 +1319,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                             for (int i = 1; i <= tsList.Count; i++)
                             {
                                 TDAPIOLELib.Test test = (TDAPIOLELib.Test)tsList[i];
-                                if (test.get_Field("TS_SUBJECT").Equals(tsSelectedFolder.Name) && test.Name.Equals(NewName))
+                                if (test.get_Field("TS_SUBJECT").Equals(tsSelectedFolder.NodeID) && test.Name.Equals(NewName))
                                 {
                                     tsExisting = test;
                                     break;
@@ -1338,19 +1331,20 @@ namespace TELLAVEL.VelvoVex.DorveVo
                         {
                             DialogResult isLink = MessageBox.Show(ErrMsgHPQCTestExists, Routines.GetProductTitle(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
+                            // As with test sets, answering No leaves everything as it was.
                             if (isLink.Equals(DialogResult.Yes))
                             {
-                                // As with test sets, the new test is created even when the user
-                                // declines the overwrite.
                                 testFactory.RemoveItem(tsExisting.ID);
                             }
+                            else
+                                return result;
                         }
 
                         tsExisting = (TDAPIOLELib.Test)testFactory.AddItem(NewName);
                         tsExisting.Name = NewName;
                         tsExisting.Type = "MANUAL";
-                        // The test is placed in the folder by NodeID, while the duplicate check
-                        // above compared TS_SUBJECT against the folder name.
+                        // The test is placed in the folder by NodeID, as the duplicate check
+                        // above compares.
                         tsExisting.set_Field("TS_SUBJECT", tsSelectedFolder.NodeID);
                         tsExisting.set_Field("TS_CREATION_DATE", "2012-01-01 00:00:00");
                         tsExisting.set_Field("TS_USER_01", user);

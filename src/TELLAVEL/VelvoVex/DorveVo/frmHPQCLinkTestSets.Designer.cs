@@ -325,7 +325,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             // 
             this.newTestSetToolStripMenuItem.Name = "eqQyvoQIO";
             this.newTestSetToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
-            this.newTestSetToolStripMenuItem.Text = "&New Test Set";
+            this.newTestSetToolStripMenuItem.Text = "&New Folder";
 
             this.newTestSetToolStripMenuItem.Click += new System.EventHandler(this.newTestSetToolStripMenuItem_Click);
             // 
@@ -333,7 +333,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             // 
             this.newFolderToolStripMenuItem.Name = "eiUGtgRou";
             this.newFolderToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
-            this.newFolderToolStripMenuItem.Text = "&New Folder";
+            this.newFolderToolStripMenuItem.Text = "&New Test Set";
 
             this.newFolderToolStripMenuItem.Click += new System.EventHandler(this.newFolderToolStripMenuItem_Click);
             // 

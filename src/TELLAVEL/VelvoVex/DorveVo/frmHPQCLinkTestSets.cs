@@ -163,8 +163,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 {
                     newTestSetToolStripMenuItem.Enabled = true;
                     newFolderToolStripMenuItem.Enabled = true;
-                    // Test set nodes (image 1) can't hold a new test set, and Root can't take a
-                    // new folder. Both items are re-enabled first so state from an earlier
+                    // Test set nodes (image 1) can't hold a new folder, and Root can't take a
+                    // new test set. Both items are re-enabled first so state from an earlier
                     // right-click doesn't carry over.
                     if (e.Node.ImageIndex.Equals(1))
                     {
