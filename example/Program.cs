@@ -57,14 +57,22 @@ namespace HPQCExample
                 suite = new RunSuite(arguments.Skip(5).ToArray());
                 suite.Save(suiteFile);
             }
-            Dictionary<string, string> credentials = new Dictionary<string, string>
+            Dictionary<string, string> credentials = Credentials(arguments[0], arguments[1], arguments[2], arguments[3]);
+            if (logFile != null)
+                return Record(suite, credentials, logFile);
+            Application.Run(OpenViewer(suite, suiteFile, credentials));
+            return 0;
+        }
+
+        public static Dictionary<string, string> Credentials(string host, string port, string user, string password)
+        {
+            return new Dictionary<string, string>
             {
-                { QCCredentials.qcHost.ToString(), arguments[0] },
-                { QCCredentials.qcPort.ToString(), arguments[1] },
-                { QCCredentials.qcUser.ToString(), arguments[2] },
-                { QCCredentials.qcPassword.ToString(), arguments[3] }
+                { QCCredentials.qcHost.ToString(), host },
+                { QCCredentials.qcPort.ToString(), port },
+                { QCCredentials.qcUser.ToString(), user },
+                { QCCredentials.qcPassword.ToString(), password }
             };
-            return logFile != null ? Record(suite, credentials, logFile) : Show(suite, suiteFile, credentials);
         }
 
         private static int Record(RunSuite suite, Dictionary<string, string> credentials, string logFile)
@@ -92,7 +100,8 @@ namespace HPQCExample
             return failures == 0 ? 0 : 1;
         }
 
-        private static int Show(RunSuite suite, string suiteFile, Dictionary<string, string> credentials)
+        /// <summary>The window with the viewer beside the suite, which is saved whenever the viewer asks.</summary>
+        public static Form OpenViewer(RunSuite suite, string suiteFile, Dictionary<string, string> credentials)
         {
             AAData.IsTestMatrix = true;
             Form window = new Form { Text = Routines.GetProductTitle(), ClientSize = new System.Drawing.Size(310, 462) };
@@ -102,6 +111,11 @@ namespace HPQCExample
             HPQCViewer.HPQCCloseDelegate close = () => window.Close();
             HPQCViewer.SaveHPQC += save;
             HPQCViewer.CloseHPQCViewer += close;
+            window.Disposed += delegate
+            {
+                HPQCViewer.SaveHPQC -= save;
+                HPQCViewer.CloseHPQCViewer -= close;
+            };
             window.Load += delegate
             {
                 viewer.hpqc.Credentials = credentials;
@@ -111,10 +125,7 @@ namespace HPQCExample
                 if (!string.IsNullOrEmpty(suite.TestSet))
                     viewer.SetHPQCData();
             };
-            Application.Run(window);
-            HPQCViewer.SaveHPQC -= save;
-            HPQCViewer.CloseHPQCViewer -= close;
-            return 0;
+            return window;
         }
     }
 }

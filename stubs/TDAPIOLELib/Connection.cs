@@ -36,7 +36,7 @@ namespace TDAPIOLELib
                 throw new ArgumentException("The server name is empty.");
             repositoryFile = Environment.GetEnvironmentVariable("QC_REPOSITORY");
             if (string.IsNullOrEmpty(repositoryFile))
-                repositoryFile = Path.Combine(Path.GetDirectoryName(typeof(TDConnectionClass).Assembly.Location), "qc-repository.xml");
+                repositoryFile = Path.Combine(Path.GetDirectoryName(new Uri(typeof(TDConnectionClass).Assembly.CodeBase).LocalPath), "qc-repository.xml");
             Connected = LoggedIn = false;
             project = null;
             repository = XDocument.Load(repositoryFile);
