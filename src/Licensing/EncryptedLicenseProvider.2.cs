@@ -22,9 +22,12 @@ namespace Licensing
 			}
 			etheh5NNR4 = true;
 			lock (eahegNpC7A) {
-				License ac = epfyDeoyp(e, z, aa, ab, false, false, false, "", "", null, false, false, false);
-				etheh5NNR4 = false;
-				return ac;
+				try {
+					License ac = epfyDeoyp(e, z, aa, ab, false, false, false, "", "", null, false, false, false);
+					return ac;
+				} finally {
+					etheh5NNR4 = false;
+				}
 			}
 		}
 		
