@@ -114,7 +114,7 @@ namespace HPQC.Tests
         public static readonly List<string> Messages = new List<string>();
         private static readonly Queue<string> answers = new Queue<string>();
         private static readonly Dictionary<Type, Queue<Script>> scripts = new Dictionary<Type, Queue<Script>>();
-        private static readonly HashSet<Form> handled = new HashSet<Form>();
+        private static readonly Dictionary<Form, DateTime> handled = new Dictionary<Form, DateTime>();
         private static System.Threading.Timer watcher;
         private static Exception failure;
 
@@ -181,18 +181,29 @@ namespace HPQC.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (handled.Contains(form) || !form.IsHandleCreated || !form.Visible)
+                    if (!form.IsHandleCreated || !form.Visible)
                         continue;
+                    if (handled.ContainsKey(form))
+                    {
+                        // A window that a script or an answer left open would hang the test.
+                        if (handled[form] < DateTime.Now.AddSeconds(-30))
+                        {
+                            failure = failure ?? new TimeoutException(form.Text + " stayed open.");
+                            form.BeginInvoke((MethodInvoker)form.Close);
+                            handled[form] = DateTime.Now;
+                        }
+                        continue;
+                    }
                     if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
                     {
-                        handled.Add(form);
+                        handled.Add(form, DateTime.Now);
                         Messages.Add(Get<string>(form, "msgbox_text"));
                         string answer = answers.Count > 0 ? answers.Dequeue() : "OK";
                         form.BeginInvoke((MethodInvoker)(() => Click(form.Controls.OfType<Button>().Single(b => b.Text == answer))));
                     }
                     else if (scripts.ContainsKey(form.GetType()) && scripts[form.GetType()].Count > 0 && scripts[form.GetType()].Peek().Ready(form))
                     {
-                        handled.Add(form);
+                        handled.Add(form, DateTime.Now);
                         Action<Form> script = scripts[form.GetType()].Dequeue().Run;
                         form.BeginInvoke((MethodInvoker)delegate
                         {

@@ -185,6 +185,49 @@ namespace HPQC.Tests
         }
 
         [Fact]
+        public void TheContextMenusCreateFoldersTestsAndTestSetsThroughFrmNew()
+        {
+            HPQCViewer viewer = Viewer(new RunSuite(@"C:\Tests\login.atmx"));
+            string[] login = null, root = null, release = null;
+            WhenLoaded((frmHPQCLinkTestSets dialog, TreeView tree) =>
+            {
+                Ui.NewName("Release 2");
+                Ui.Menu(tree, tree.Nodes[0], "&New Folder");
+                TreeNode folder = Ui.Node(tree, @"Root\Release 1");
+                Ui.NewName("Regression");
+                Ui.Menu(tree, folder, "&New Test Set");
+                Ui.Until(() => folder.Nodes.Count == 3);
+                root = Ui.Children(tree.Nodes[0]);
+                release = Ui.Children(folder);
+                tree.SelectedNode = Ui.Node(tree, Smoke);
+                Ui.Click(Ui.Get<Button>(dialog, "btnOK"));
+                Ui.Click(Ui.Get<Button>(dialog, "btnCancel"));
+            });
+            WhenLoaded((frmHPQCLinkTests dialog, TreeView tree) =>
+            {
+                TreeNode folder = Ui.Node(tree, @"Subject\Login");
+                Ui.NewName("Smoke tests");
+                Ui.Menu(tree, folder, "New Folder");
+                Ui.NewName("Logout");
+                Ui.Menu(tree, folder, "New Test");
+                Ui.NewName("");
+                Ui.Menu(tree, folder, "New Folder");
+                login = Ui.Children(folder);
+                Ui.Click(Panel(dialog, "Cancel"));
+            });
+
+            Ui.Click(Ui.Get<Button>(viewer, "btnLinkTestSets"));
+            Ui.Click(Ui.Get<Button>(viewer, "btnSaveHPQC"));
+
+            Assert.Equal(new[] { "Release 1", "Release 2" }, root);
+            Assert.Equal(new[] { "Smoke Extended", "Smoke", "Regression" }, release);
+            Assert.NotNull(TestSet("Regression"));
+            Assert.Equal(new[] { "Smoke tests" }, login);
+            Assert.Equal(DorveVo.ErrMsgUnableToCreateFolder, Ui.Messages.Last());
+            Assert.Equal(new[] { "Valid login", "Wrong password", "Logout" }, Qc.Descendants("folder").Single(f => (string)f.Attribute("name") == "Login").Elements("test").Select(t => (string)t.Attribute("name")));
+        }
+
+        [Fact]
         public void ThePictureClosesTheViewer()
         {
             HPQCViewer viewer = Viewer(new RunSuite());

@@ -160,7 +160,8 @@ namespace TDAPIOLELib
                 XElement folder = plan.Descendants("folder").FirstOrDefault(f => (int)f.Attribute("id") == subject);
                 if (folder == null)
                     throw new ArgumentException("Folder " + subject + " not found.");
-                Element.Remove();
+                if (Element.Parent != null)
+                    Element.Remove();
                 folder.Add(Element);
             }
             base.Post();
