@@ -40,11 +40,12 @@ namespace HPQC.Tests
                 dialog => script(dialog, Ui.Get<TreeView>(dialog, "test_tree")));
         }
 
-        private static TreeNode RefreshedFolder(frmHPQCLinkTestSets dialog, TreeView tree, string path)
+        /// <summary>Selects the folder and presses the dialog's Refresh button, which lists its items.</summary>
+        private static TreeNode Refreshed(Form dialog, TreeView tree, string path)
         {
             TreeNode folder = Ui.Node(tree, path);
             tree.SelectedNode = folder;
-            Ui.Click(Ui.Get<Button>(dialog, "btnRefresh"));
+            Ui.Click(Ui.Get<Button>(dialog, dialog is frmHPQCLinkTests ? "ccbRefresh" : "btnRefresh"));
             Ui.Until(() => folder.Nodes.Count > 0);
             return folder;
         }
@@ -59,7 +60,7 @@ namespace HPQC.Tests
                 root = Ui.Children(tree.Nodes[0]);
                 Ui.DoubleClick(tree, Ui.Node(tree, @"Root\Release 1"));
                 Ui.Until(() => Ui.Messages.Count == 1);
-                release = Ui.Children(RefreshedFolder(dialog, tree, @"Root\Release 1"));
+                release = Ui.Children(Refreshed(dialog, tree, @"Root\Release 1"));
                 Ui.Click(Ui.Get<Button>(dialog, "btnCancel"));
             });
 
@@ -77,7 +78,7 @@ namespace HPQC.Tests
             HPQCViewer viewer = Viewer(suite);
             WhenLoaded((frmHPQCLinkTestSets dialog, TreeView tree) =>
             {
-                TreeNode folder = RefreshedFolder(dialog, tree, @"Root\Release 1");
+                Refreshed(dialog, tree, @"Root\Release 1");
                 Ui.Click(Ui.Get<Button>(dialog, "btnOK"));
                 tree.SelectedNode = Ui.Node(tree, Smoke);
                 Ui.Click(Ui.Get<Button>(dialog, "btnOK"));
@@ -111,15 +112,6 @@ namespace HPQC.Tests
             Assert.Equal("", RunSuite.Load(SuiteFile).TestFiles[0].TestName);
         }
 
-        private static TreeNode RefreshedTests(frmHPQCLinkTests dialog, TreeView tree, string path)
-        {
-            TreeNode folder = Ui.Node(tree, path);
-            tree.SelectedNode = folder;
-            Ui.Click(Ui.Get<Button>(dialog, "ccbRefresh"));
-            Ui.Until(() => folder.Nodes.Count > 0);
-            return folder;
-        }
-
         private static Button Panel(frmHPQCLinkTests dialog, string button)
         {
             return Ui.Get<Control>(dialog, "ccpLinkTests").Controls.OfType<Button>().Single(b => b.Text == button);
@@ -134,7 +126,7 @@ namespace HPQC.Tests
             {
                 subject = Ui.Children(tree.Nodes[0]);
                 Ui.DoubleClick(tree, Ui.Node(tree, @"Subject\Reports"));
-                login = Ui.Children(RefreshedTests(dialog, tree, @"Subject\Login"));
+                login = Ui.Children(Refreshed(dialog, tree, @"Subject\Login"));
                 Ui.Click(Panel(dialog, "Cancel"));
             });
 
@@ -153,7 +145,7 @@ namespace HPQC.Tests
             WhenLoaded((frmHPQCLinkTests dialog, TreeView tree) =>
             {
                 ListView available = Ui.Get<ListView>(dialog, "lstAvailableTests"), selected = Ui.Get<ListView>(dialog, "lstSelectedTests");
-                TreeNode login = RefreshedTests(dialog, tree, @"Subject\Login");
+                TreeNode login = Refreshed(dialog, tree, @"Subject\Login");
                 foreach (TreeNode test in login.Nodes)
                 {
                     available.Items[0].Selected = true;
