@@ -54,8 +54,8 @@ namespace TA.CustomControls
         public enum MouseSymbol { Arrow, Standard, None }
 
         private readonly AAHeaderPanel header = new AAHeaderPanel { Dock = DockStyle.Top, Height = 39 };
-        private readonly AACommandButton save = new AACommandButton { Text = "Save", Size = new Size(68, 24), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-        private readonly AACommandButton cancel = new AACommandButton { Text = "Cancel", Size = new Size(68, 24), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+        private readonly AACommandButton save = new AACommandButton { Text = "Save", Size = new Size(68, 24) };
+        private readonly AACommandButton cancel = new AACommandButton { Text = "Cancel", Size = new Size(68, 24) };
 
         public event EventHandler OnSaveClick;
         public event EventHandler OnCancelClick;
@@ -67,9 +67,9 @@ namespace TA.CustomControls
             cancel.OnButtonClick += (s, e) => { if (OnCancelClick != null) OnCancelClick(this, e); };
         }
 
-        protected override void OnSizeChanged(EventArgs e)
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnSizeChanged(e);
+            base.OnLayout(e);
             cancel.Location = new Point(Width - cancel.Width - 20, Height - cancel.Height - 10);
             save.Location = new Point(cancel.Left - save.Width - 8, cancel.Top);
         }
