@@ -60,6 +60,11 @@ namespace HPQC.Tests
             return Qc.Descendants("testset").Single(t => (string)t.Attribute("name") == name);
         }
 
+        protected static string Field(XElement item, string name)
+        {
+            return (string)item.Elements("field").Single(f => (string)f.Attribute("name") == name);
+        }
+
         protected DorveVo Connected()
         {
             DorveVo hpqc = new DorveVo();

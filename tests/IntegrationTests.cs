@@ -97,11 +97,6 @@ namespace HPQC.Tests
             Assert.Contains("missing.log", output.ToString().Split('\n').Last(l => l.Contains("test0.atmx")));
         }
 
-        private static string Field(XElement item, string name)
-        {
-            return (string)item.Elements("field").Single(f => (string)f.Attribute("name") == name);
-        }
-
         [Fact]
         public void StopDuringAnUpdateFailsIt()
         {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Automation.Core.CommonFiles.RunSuite;
 using TELLAVEL.VelvoVex.DorveVo;
 using Xunit;
@@ -61,7 +62,10 @@ namespace HPQC.Tests
                 Ui.DoubleClick(tree, Ui.Node(tree, @"Root\Release 1"));
                 Ui.Until(() => Ui.Messages.Count == 1);
                 release = Ui.Children(Refreshed(dialog, tree, @"Root\Release 1"));
+                // Cancel while the folder still loads.
+                Ui.DoubleClick(tree, Ui.Node(tree, @"Root\Release 1"));
                 Ui.Click(Ui.Get<Button>(dialog, "btnCancel"));
+                Ui.Until(() => !Ui.Get<BackgroundWorker>(dialog, "backworker").IsBusy);
             });
 
             Ui.Click(Ui.Get<Button>(viewer, "btnLinkTestSets"));
@@ -177,6 +181,31 @@ namespace HPQC.Tests
         }
 
         [Fact]
+        public void SaveLinksTheRowOfThatFileNotOfAFileWhoseNameBeginsWithIt()
+        {
+            RunSuite suite = new RunSuite(@"C:\Tests\login extended", @"C:\Tests\login") { TestSet = Smoke };
+            suite.Properties.DomainName = "DEFAULT";
+            suite.Properties.ProjectName = "Demo";
+            HPQCViewer viewer = Viewer(suite);
+            WhenLoaded((frmHPQCLinkTests dialog, TreeView tree) =>
+            {
+                ListView available = Ui.Get<ListView>(dialog, "lstAvailableTests");
+                TreeNode test = Refreshed(dialog, tree, @"Subject\Login").Nodes[0];
+                available.Items[0].Selected = false;
+                available.Items[1].Selected = true;
+                Ui.Click(tree, test);
+                tree.SelectedNode = test;
+                Ui.Click(Ui.Get<Button>(dialog, "ccbAdd"));
+                Ui.Click(Panel(dialog, "Save"));
+            });
+
+            Ui.Click(Ui.Get<Button>(viewer, "btnSaveHPQC"));
+
+            Assert.Equal(new[] { "login extended", "login" }, viewer.LstviewHPQC.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "", @"Subject\Login\Valid login" }, RunSuite.Load(SuiteFile).TestFiles.Select(t => t.TestName));
+        }
+
+        [Fact]
         public void TheContextMenusCreateFoldersTestsAndTestSetsThroughFrmNew()
         {
             HPQCViewer viewer = Viewer(new RunSuite(@"C:\Tests\login.atmx"));
@@ -217,6 +246,10 @@ namespace HPQC.Tests
             Assert.Equal(new[] { "Smoke tests" }, login);
             Assert.Equal(DorveVo.ErrMsgUnableToCreateFolder, Ui.Messages.Last());
             Assert.Equal(new[] { "Valid login", "Wrong password", "Logout" }, Qc.Descendants("folder").Single(f => (string)f.Attribute("name") == "Login").Elements("test").Select(t => (string)t.Attribute("name")));
+            XElement logout = Qc.Descendants("test").Single(t => (string)t.Attribute("name") == "Logout");
+            Assert.Equal("No Run", Field(logout, "TS_EXEC_STATUS"));
+            Assert.Equal("", Field(logout, "TS_EXEC_DATE"));
+            Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), Field(logout, "TS_CREATION_DATE"));
         }
 
         [Fact]

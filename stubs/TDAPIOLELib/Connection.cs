@@ -52,6 +52,11 @@ namespace TDAPIOLELib
             LoggedIn = true;
         }
 
+        public void Logout()
+        {
+            LoggedIn = false;
+        }
+
         public List VisibleDomains
         {
             get { return new List(Domains().Select(d => (object)(string)d.Attribute("name"))); }

@@ -420,17 +420,18 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
         /// <summary>
         /// Reads the status and times from a test log file and records them against the linked test
-        /// set and test. It returns an empty string on success and an error text otherwise. Close
-        /// is skipped if anything before it throws.
+        /// set and test. It returns an empty string on success and an error text otherwise. The log
+        /// file is closed either way.
         /// </summary>
         public string UpdateTestRunLog(string TestReportFilename)
         {
             string temp = string.Empty;
+            TestLogFile cWReader = null;
 
             try
             {
                 System.Windows.Forms.Application.DoEvents();
-                TestLogFile cWReader = new TestLogFile(TestReportFilename);
+                cWReader = new TestLogFile(TestReportFilename);
                 System.Windows.Forms.Application.DoEvents();
 
                 // This consumes LinkedTestSetPath and LinkedTestPath through UpdateTestSetNode.
@@ -438,13 +439,16 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 temp = UpdateTestSetNode(cWReader.Properties.Status, cWReader.Properties.StartTime, cWReader.Properties.EndTime);
                 System.Windows.Forms.Application.DoEvents();
 
-                cWReader.Close();
-
             }
             catch (Exception exp)
             {
                 Log.Write(Log.Modules.HPQCIntegration, Log.LogTypes.Error, "Failed to update test run log on HPQC.", String.Empty, exp);
                 temp = exp.Message;
+            }
+            finally
+            {
+                if (cWReader != null)
+                    cWReader.Close();
             }
 
             return temp;
@@ -483,8 +487,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 QCConnection.Login(user, password);
 
                 Thread.Sleep(100);
-                // The connection is only dropped and collected, never logged out or disconnected
-                // explicitly, so the COM object is released whenever the runtime frees it.
+                // The session is logged out; the connection object is then dropped and collected.
+                QCConnection.Logout();
                 QCConnection = null;
                 GC.Collect();
 
@@ -1346,12 +1350,13 @@ namespace TELLAVEL.VelvoVex.DorveVo
                         // The test is placed in the folder by NodeID, as the duplicate check
                         // above compares.
                         tsExisting.set_Field("TS_SUBJECT", tsSelectedFolder.NodeID);
-                        tsExisting.set_Field("TS_CREATION_DATE", "2012-01-01 00:00:00");
+                        tsExisting.set_Field("TS_CREATION_DATE", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                         tsExisting.set_Field("TS_USER_01", user);
                         tsExisting.set_Field("TS_USER_02", "Test Team");
                         tsExisting.set_Field("TS_USER_03", "Automation team");
-                        tsExisting.set_Field("TS_EXEC_DATE", "2012-01-01 00:00:00");
-                        tsExisting.set_Field("TS_EXEC_STATUS", "Passed");
+                        // A new test has never run.
+                        tsExisting.set_Field("TS_EXEC_DATE", String.Empty);
+                        tsExisting.set_Field("TS_EXEC_STATUS", "No Run");
 
                         tsExisting.Post();
                     }

@@ -308,6 +308,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                     {
                         ListViewItem li = new ListViewItem();
                         li.Text = Routines.ConvertToShortPath(Runsuite.TestFiles[i].TestFilePath);
+                        li.Name = li.Text;
                         // "NA" marks a file with no server test name; UpdateTestInfo turns "NA"
                         // back into an empty name, so a real test named "NA" cannot be kept.
                         if (string.IsNullOrEmpty(Runsuite.TestFiles[i].TestName))
@@ -320,7 +321,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                         }
                         // Rows are keyed by the short path, so two files with the same short path
                         // produce a single row and the second name is dropped.
-                        if (LstviewHPQC.FindItemWithText(li.Text) == null)
+                        if (!LstviewHPQC.Items.ContainsKey(li.Text))
                         {
                             LstviewHPQC.Items.Add(li);
                         }
@@ -347,11 +348,12 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 {
                     for (int i = 0; i < Runsuite.TestFiles.Length; i++)
                     {
-                        // Each entry is matched to its row by short path; a file with no row gives
-                        // a null item, and the exception stops the loop with earlier entries
-                        // already updated.
+                        // Each entry is matched to its row by short path; an entry with no row is
+                        // left as it is.
                         string testName = Routines.ConvertToShortPath(Runsuite.TestFiles[i].TestFilePath);
-                        ListViewItem li = LstviewHPQC.FindItemWithText(testName);
+                        ListViewItem li = LstviewHPQC.Items[testName];
+                        if (li == null)
+                            continue;
                         Automation.Core.CommonFiles.RunSuite.TestInfo info;
                         if (li.SubItems[1].Text.Equals("NA"))
                         {

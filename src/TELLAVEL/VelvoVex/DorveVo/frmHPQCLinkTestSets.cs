@@ -59,6 +59,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
             backworker = new BackgroundWorker();
             backworker.WorkerReportsProgress = true;
+            backworker.WorkerSupportsCancellation = true;
 
             backworker.DoWork += new DoWorkEventHandler(RunBackgroundJob);
             backworker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(JobCompleted);

@@ -407,10 +407,11 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
                             if (!string.IsNullOrEmpty(mDomain) && !string.IsNullOrEmpty(mProject))
                             {
-                                HpqcIntegration.ValidateHPQCSettings(mDomain, mProject);
+                                status = HpqcIntegration.ValidateHPQCSettings(mDomain, mProject);
                                 HpqcIntegration.LinkedTestPath = destinationFolderPath;
                                 HpqcIntegration.LinkedTestSetPath = Runsuite.TestSet;
-                                status = HpqcIntegration.AddTestToTestSet();
+                                if (string.IsNullOrEmpty(status))
+                                    status = HpqcIntegration.AddTestToTestSet();
                                 HpqcIntegration.Disconnect();
 
                                 // AddTestToTestSet returns an empty string on success and
@@ -519,10 +520,10 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 foreach (var item in lstSelectedTests.Items)
                 {
                     ListViewItem myItem = item as ListViewItem;
-                    // FindItemWithText matches by prefix and returns null when there is no match.
+                    // The viewer's rows are keyed by short path, and a missing key gives null.
                     // Every selected test must therefore already be listed in the viewer, or the
                     // save stops here and the exception is logged.
-                    hpqcViewer.LstviewHPQC.FindItemWithText(myItem.Text).SubItems[1] = myItem.SubItems[1];
+                    hpqcViewer.LstviewHPQC.Items[myItem.Text].SubItems[1] = myItem.SubItems[1];
 
                 }
 
