@@ -144,7 +144,10 @@ namespace HPQC.Tests
         [Fact]
         public void AddRemoveAndSaveLinkTestFilesToQcTestsAndCancelLeavesThem()
         {
-            RunSuite suite = Linked(Smoke, "", "");
+            // The name of the second file begins the first's: each link must reach its own row.
+            RunSuite suite = new RunSuite(@"C:\Tests\login extended", @"C:\Tests\login") { TestSet = Smoke };
+            suite.Properties.DomainName = "DEFAULT";
+            suite.Properties.ProjectName = "Demo";
             HPQCViewer viewer = Viewer(suite);
             WhenLoaded((frmHPQCLinkTests dialog, TreeView tree) =>
             {
@@ -157,10 +160,10 @@ namespace HPQC.Tests
                     tree.SelectedNode = test;
                     Ui.Click(Ui.Get<Button>(dialog, "ccbAdd"));
                 }
-                selected.Items[0].Selected = false;
-                selected.Items[1].Selected = true;
+                selected.Items[0].Selected = true;
+                selected.Items[1].Selected = false;
                 Ui.Click(Ui.Get<Button>(dialog, "ccbRemove"));
-                Assert.Equal(new[] { "test1.atmx" }, available.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "login extended" }, available.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Ui.Click(Panel(dialog, "Save"));
             });
             WhenLoaded((frmHPQCLinkTests dialog, TreeView tree) =>
@@ -175,34 +178,9 @@ namespace HPQC.Tests
             Ui.Click(Ui.Get<Button>(viewer, "btnSaveHPQC"));
 
             Assert.Equal(2, Ui.Messages.Count(m => m.Contains("successfully linked")));
-            Assert.Equal(new[] { @"Subject\Login\Valid login", "" }, RunSuite.Load(SuiteFile).TestFiles.Select(t => t.TestName));
+            Assert.Equal(new[] { "", @"Subject\Login\Wrong password" }, RunSuite.Load(SuiteFile).TestFiles.Select(t => t.TestName));
             Assert.Equal(new[] { "3", "4" }, TestSet("Smoke").Elements("instance").Select(i => (string)i.Attribute("test")));
             Assert.Empty(TestSet("Smoke Extended").Elements("instance"));
-        }
-
-        [Fact]
-        public void SaveLinksTheRowOfThatFileNotOfAFileWhoseNameBeginsWithIt()
-        {
-            RunSuite suite = new RunSuite(@"C:\Tests\login extended", @"C:\Tests\login") { TestSet = Smoke };
-            suite.Properties.DomainName = "DEFAULT";
-            suite.Properties.ProjectName = "Demo";
-            HPQCViewer viewer = Viewer(suite);
-            WhenLoaded((frmHPQCLinkTests dialog, TreeView tree) =>
-            {
-                ListView available = Ui.Get<ListView>(dialog, "lstAvailableTests");
-                TreeNode test = Refreshed(dialog, tree, @"Subject\Login").Nodes[0];
-                available.Items[0].Selected = false;
-                available.Items[1].Selected = true;
-                Ui.Click(tree, test);
-                tree.SelectedNode = test;
-                Ui.Click(Ui.Get<Button>(dialog, "ccbAdd"));
-                Ui.Click(Panel(dialog, "Save"));
-            });
-
-            Ui.Click(Ui.Get<Button>(viewer, "btnSaveHPQC"));
-
-            Assert.Equal(new[] { "login extended", "login" }, viewer.LstviewHPQC.Items.Cast<ListViewItem>().Select(i => i.Text));
-            Assert.Equal(new[] { "", @"Subject\Login\Valid login" }, RunSuite.Load(SuiteFile).TestFiles.Select(t => t.TestName));
         }
 
         [Fact]
