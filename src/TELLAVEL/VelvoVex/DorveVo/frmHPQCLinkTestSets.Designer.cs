@@ -109,7 +109,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.btnRefresh.IsDefault = false;
             this.btnRefresh.Location = new System.Drawing.Point(285, 90);
             this.btnRefresh.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Standard;
-            this.btnRefresh.Name = "epAO8UPXs";
+            this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(95, 21);
             this.btnRefresh.TabIndex = 8;
             this.btnRefresh.ToolTip = "";
@@ -124,7 +124,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.lblRepository.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblRepository.ForeColor = System.Drawing.Color.Black;
             this.lblRepository.Location = new System.Drawing.Point(19, 13);
-            this.lblRepository.Name = "eQs69mBJA";
+            this.lblRepository.Name = "lblRepository";
             this.lblRepository.Size = new System.Drawing.Size(59, 14);
             this.lblRepository.TabIndex = 0;
             this.lblRepository.Text = "Repository";
@@ -134,7 +134,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             // 
             this.lineRepository.BackColor = System.Drawing.Color.FromArgb(238, 238, 230);
             this.lineRepository.Location = new System.Drawing.Point(23, 32);
-            this.lineRepository.Name = "eMBRdB3lw";
+            this.lineRepository.Name = "lineRepository";
             this.lineRepository.Size = new System.Drawing.Size(359, 2);
             this.lineRepository.TabIndex = 1;
             // 
@@ -146,7 +146,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.lblDomain.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.lblDomain.ForeColor = System.Drawing.Color.Black;
             this.lblDomain.Location = new System.Drawing.Point(21, 43);
-            this.lblDomain.Name = "eOoxETRIg";
+            this.lblDomain.Name = "lblDomain";
             this.lblDomain.Size = new System.Drawing.Size(37, 14);
             this.lblDomain.TabIndex = 2;
             this.lblDomain.Text = "Domain";
@@ -162,7 +162,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.txtDomain.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.txtDomain.ForeColor = System.Drawing.Color.Black;
             this.txtDomain.Location = new System.Drawing.Point(82, 43);
-            this.txtDomain.Name = "eBu7l3iwi";
+            this.txtDomain.Name = "txtDomain";
             this.txtDomain.ReadOnly = true;
             this.txtDomain.Size = new System.Drawing.Size(300, 13);
             this.txtDomain.TabIndex = 3;
@@ -177,7 +177,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.lblProject.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.lblProject.ForeColor = System.Drawing.Color.Black;
             this.lblProject.Location = new System.Drawing.Point(21, 66);
-            this.lblProject.Name = "ei7CQvUoE";
+            this.lblProject.Name = "lblProject";
             this.lblProject.Size = new System.Drawing.Size(56, 14);
             this.lblProject.TabIndex = 4;
             this.lblProject.Text = "Project";
@@ -193,7 +193,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.txtProject.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.txtProject.ForeColor = System.Drawing.Color.Black;
             this.txtProject.Location = new System.Drawing.Point(83, 66);
-            this.txtProject.Name = "eVpcmeeCw";
+            this.txtProject.Name = "txtProject";
             this.txtProject.ReadOnly = true;
             this.txtProject.Size = new System.Drawing.Size(297, 13);
             this.txtProject.TabIndex = 5;
@@ -208,7 +208,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.lblNavigateTestSets.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.lblNavigateTestSets.ForeColor = System.Drawing.Color.Black;
             this.lblNavigateTestSets.Location = new System.Drawing.Point(21, 95);
-            this.lblNavigateTestSets.Name = "eHTqDXQxn";
+            this.lblNavigateTestSets.Name = "lblNavigateTestSets";
             this.lblNavigateTestSets.Size = new System.Drawing.Size(80, 14);
             this.lblNavigateTestSets.TabIndex = 6;
             this.lblNavigateTestSets.Text = "Navigate Test Sets";
@@ -222,7 +222,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.tvTestSets.ImageIndex = 0;
             this.tvTestSets.ImageList = this.imlTreeIcons;
             this.tvTestSets.Location = new System.Drawing.Point(23, 117);
-            this.tvTestSets.Name = "eJXUwX4la";
+            this.tvTestSets.Name = "tvTestSets";
             this.tvTestSets.SelectedImageIndex = 0;
             this.tvTestSets.Size = new System.Drawing.Size(357, 225);
             this.tvTestSets.TabIndex = 7;
@@ -264,7 +264,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.btnOK.IsDefault = false;
             this.btnOK.Location = new System.Drawing.Point(137, 8);
             this.btnOK.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Standard;
-            this.btnOK.Name = "ewMTEL3xA";
+            this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(60, 24);
             this.btnOK.TabIndex = 0;
             this.btnOK.Text = "&OK";
@@ -286,7 +286,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.btnCancel.IsDefault = false;
             this.btnCancel.Location = new System.Drawing.Point(204, 7);
             this.btnCancel.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Standard;
-            this.btnCancel.Name = "eL8j2Is6l";
+            this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(60, 24);
             this.btnCancel.TabIndex = 1;
             this.btnCancel.Text = "&Cancel";
@@ -306,7 +306,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.lblLoading.BackColor = System.Drawing.Color.White;
             this.lblLoading.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblLoading.Location = new System.Drawing.Point(162, 259);
-            this.lblLoading.Name = "e0Nw2ohG3";
+            this.lblLoading.Name = "lblLoading";
             this.lblLoading.Size = new System.Drawing.Size(69, 13);
             this.lblLoading.TabIndex = 9;
             this.lblLoading.Text = "Loading ...";
@@ -323,7 +323,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             // 
             // newTestSetToolStripMenuItem
             // 
-            this.newTestSetToolStripMenuItem.Name = "eqQyvoQIO";
+            this.newTestSetToolStripMenuItem.Name = "newTestSetToolStripMenuItem";
             this.newTestSetToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
             this.newTestSetToolStripMenuItem.Text = "&New Folder";
 
@@ -331,7 +331,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             // 
             // newFolderToolStripMenuItem
             // 
-            this.newFolderToolStripMenuItem.Name = "eiUGtgRou";
+            this.newFolderToolStripMenuItem.Name = "newFolderToolStripMenuItem";
             this.newFolderToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
             this.newFolderToolStripMenuItem.Text = "&New Test Set";
 
@@ -339,7 +339,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             // 
             // refreshToolStripMenuItem
             // 
-            this.refreshToolStripMenuItem.Name = "eB8QSTnp4";
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
             this.refreshToolStripMenuItem.Text = "&Refresh";
 

@@ -183,7 +183,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             }
             catch (Exception ex)
             {
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.eJXUwX4la_NodeMouseClick", string.Empty, ex);
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.tvTestSets_NodeMouseClick", string.Empty, ex);
             }
         }
 
@@ -367,7 +367,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             }
             catch (Exception ex)
             {
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.ewMTEL3xA_OnButtonClick", string.Empty, ex); 
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.btnOK_OnButtonClick", string.Empty, ex); 
             }
 
             
@@ -413,7 +413,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
             catch (Exception ex)
             {
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.eqQyvoQIO_Click", string.Empty, ex); 
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.newTestSetToolStripMenuItem_Click", string.Empty, ex); 
             }
         
         }
@@ -446,7 +446,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
             catch (Exception ex)
             {
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.eiUGtgRou_Click", string.Empty, ex); 
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.newFolderToolStripMenuItem_Click", string.Empty, ex); 
             }
         
         }
@@ -492,7 +492,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             }
             catch (Exception ex)
             {
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.epAO8UPXs_OnButtonClick", string.Empty, ex); 
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.btnRefresh_OnButtonClick", string.Empty, ex); 
             }
         }
         bool isbusy { get; set; }
