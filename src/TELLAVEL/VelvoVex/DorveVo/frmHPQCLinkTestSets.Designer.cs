@@ -47,8 +47,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.lblLoading = new System.Windows.Forms.Label();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.newTestSetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newTestSetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aaPanel1.SuspendLayout();
             this.aaPanel2.SuspendLayout();
@@ -315,27 +315,27 @@ namespace TELLAVEL.VelvoVex.DorveVo
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.newTestSetToolStripMenuItem,
             this.newFolderToolStripMenuItem,
+            this.newTestSetToolStripMenuItem,
             this.refreshToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(146, 70);
-            // 
-            // newTestSetToolStripMenuItem
-            // 
-            this.newTestSetToolStripMenuItem.Name = "newTestSetToolStripMenuItem";
-            this.newTestSetToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
-            this.newTestSetToolStripMenuItem.Text = "&New Folder";
-
-            this.newTestSetToolStripMenuItem.Click += new System.EventHandler(this.newTestSetToolStripMenuItem_Click);
             // 
             // newFolderToolStripMenuItem
             // 
             this.newFolderToolStripMenuItem.Name = "newFolderToolStripMenuItem";
             this.newFolderToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
-            this.newFolderToolStripMenuItem.Text = "&New Test Set";
+            this.newFolderToolStripMenuItem.Text = "&New Folder";
 
             this.newFolderToolStripMenuItem.Click += new System.EventHandler(this.newFolderToolStripMenuItem_Click);
+            // 
+            // newTestSetToolStripMenuItem
+            // 
+            this.newTestSetToolStripMenuItem.Name = "newTestSetToolStripMenuItem";
+            this.newTestSetToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
+            this.newTestSetToolStripMenuItem.Text = "&New Test Set";
+
+            this.newTestSetToolStripMenuItem.Click += new System.EventHandler(this.newTestSetToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
@@ -392,8 +392,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Label lblLoading;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem newTestSetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem newFolderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newTestSetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.Windows.Forms.ImageList imlTreeIcons;
         private TA.CustomControls.AACommandButton btnRefresh;

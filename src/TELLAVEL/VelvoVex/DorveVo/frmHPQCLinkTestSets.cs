@@ -162,18 +162,18 @@ namespace TELLAVEL.VelvoVex.DorveVo
             {
                 if (e.Button.Equals(MouseButtons.Right))
                 {
-                    newTestSetToolStripMenuItem.Enabled = true;
                     newFolderToolStripMenuItem.Enabled = true;
+                    newTestSetToolStripMenuItem.Enabled = true;
                     // Test set nodes (image 1) can't hold a new folder, and Root can't take a
                     // new test set. Both items are re-enabled first so state from an earlier
                     // right-click doesn't carry over.
                     if (e.Node.ImageIndex.Equals(1))
                     {
-                        newTestSetToolStripMenuItem.Enabled = false;
+                        newFolderToolStripMenuItem.Enabled = false;
                     }
                     else if(e.Node.Text.Equals("Root"))
                     {
-                        newFolderToolStripMenuItem.Enabled = false;
+                        newTestSetToolStripMenuItem.Enabled = false;
                     }
                     // Kept for the context menu handlers, which act on this node's FullPath.
                     rightPress = e;
@@ -382,7 +382,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             }
         }
 
-        private void newTestSetToolStripMenuItem_Click(object sender, EventArgs e)
+        private void newFolderToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -413,13 +413,13 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
             catch (Exception ex)
             {
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.newTestSetToolStripMenuItem_Click", string.Empty, ex); 
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.newFolderToolStripMenuItem_Click", string.Empty, ex); 
             }
         
         }
         TreeNodeMouseClickEventArgs rightPress = null;
         
-        private void newFolderToolStripMenuItem_Click(object sender, EventArgs e)
+        private void newTestSetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -446,7 +446,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
             catch (Exception ex)
             {
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.newFolderToolStripMenuItem_Click", string.Empty, ex); 
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.newTestSetToolStripMenuItem_Click", string.Empty, ex); 
             }
         
         }
