@@ -33,8 +33,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
         /// </summary>
         TreeNode found = new TreeNode();
         /// <summary>
-        /// The node that the results in found are merged into. Load3 sets it from the selected
-        /// node.
+        /// The node that the results in found are merged into. LoadTestSets sets it from the
+        /// selected node.
         /// </summary>
         TreeNode root = new TreeNode();
         private BackgroundWorker backworker;
@@ -137,10 +137,10 @@ namespace TELLAVEL.VelvoVex.DorveVo
                     LoadTree();
                     break;
                 case Action.click:
-                    Load2((TreeNodeMouseClickEventArgs)p[1]);
+                    LoadFolders((TreeNodeMouseClickEventArgs)p[1]);
                     break;
                 case Action.doubleclick:
-                    Load3((TreeNodeMouseClickEventArgs)p[1]);
+                    LoadTestSets((TreeNodeMouseClickEventArgs)p[1]);
                     break;
             }
         }
@@ -246,7 +246,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
         /// The whole delegate, including the repository calls, runs on the UI thread through
         /// Invoke. Afterwards, an empty node shows the "No Test Sets Found" message.
         /// </summary>
-        private void Load2(TreeNodeMouseClickEventArgs e)
+        private void LoadFolders(TreeNodeMouseClickEventArgs e)
         {
             
             MethodInvoker invoker = null;
@@ -276,7 +276,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             catch (Exception ex)
             {
             
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.Load2", string.Empty, ex);
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.LoadFolders", string.Empty, ex);
             }
         }
 
@@ -284,7 +284,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
         /// isbusy keeps two fetches from running at once. waitTest clears it in its finally block,
         /// and so does the catch here if a thread fails to start.
         /// </summary>
-        private void Load3(TreeNodeMouseClickEventArgs e)
+        private void LoadTestSets(TreeNodeMouseClickEventArgs e)
         {
             try
             {
@@ -314,7 +314,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             catch (Exception ex)
             {
                 isbusy = false;
-                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.Load3", string.Empty, ex); 
+                Log.Write(Log.Modules.Services, Log.LogTypes.Exception, "frmHPQCLinkTestSets.LoadTestSets", string.Empty, ex); 
             }
         }
 
@@ -406,7 +406,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 if (string.IsNullOrEmpty(err))
                 {
                     
-                    Load2(rightPress);
+                    LoadFolders(rightPress);
                 }
             }
 
@@ -438,7 +438,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 frmnew.Dispose();
                 if (string.IsNullOrEmpty(err))
                 {
-                    Load3(rightPress);
+                    LoadTestSets(rightPress);
                 }
 
             }
@@ -453,7 +453,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Load3(rightPress);
+            LoadTestSets(rightPress);
 
 
         }
@@ -487,7 +487,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
         {
             try
             {
-                Load3(null);
+                LoadTestSets(null);
 
             }
             catch (Exception ex)
