@@ -91,13 +91,11 @@ namespace TELLAVEL.VelvoVex.DorveVo
             {
                 this.imlTreeIcons.Images.Add(image);
             }
-            image = null;
             image = Automation.Common.Routines.GetImage("Temas.gifnac");
             if (image != null)
             {
                 this.imlTreeIcons.Images.Add(image);
             }
-            image = null;
             image = Automation.Common.Routines.GetImage("CreateSnapShot.bmpnac");
             if (image != null)
             {
@@ -202,15 +200,9 @@ namespace TELLAVEL.VelvoVex.DorveVo
         /// </summary>
         private void LoadTree()
         {
-            MethodInvoker invoker = null;
             try
             {
-
-                if (invoker == null)
-                {
-                    invoker = new MethodInvoker(MarshalLoad);
-                }
-                this.Invoke(invoker);
+                this.Invoke(new MethodInvoker(MarshalLoad));
             }
             catch (Exception ex)
             {
@@ -248,8 +240,6 @@ namespace TELLAVEL.VelvoVex.DorveVo
         /// </summary>
         private void LoadFolders(TreeNodeMouseClickEventArgs e)
         {
-            
-            MethodInvoker invoker = null;
             MethodInvoker act = delegate
             {
                 if (!string.IsNullOrEmpty(DomainName) && !string.IsNullOrEmpty(ProjectName))
@@ -267,11 +257,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
             };
             try
             {
-                if (invoker == null)
-                {
-                    invoker = new MethodInvoker(act);
-                }
-                this.Invoke(invoker);
+                this.Invoke(act);
             }
             catch (Exception ex)
             {

@@ -119,14 +119,12 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 tvIcon.Images.Add(tmpImage);
             }
 
-            tmpImage = null;
             tmpImage = Automation.Common.Routines.GetImage("183");
             if (tmpImage != null)
             {
                 tvIcon.Images.Add(tmpImage);
             }
 
-            tmpImage = null;
             tmpImage = Automation.Common.Routines.GetImage("213");
             if (tmpImage != null)
             {
