@@ -774,7 +774,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                     TDAPIOLELib.TestSetFolder SetFolder = (TDAPIOLELib.TestSetFolder)tsTreeMgr.Root;
                     TreeNode m = new TreeNode(SetFolder.Name);
                     TestSetsTree.Nodes.Add(m);
-                    TDAPIOLELib.List xx = (TDAPIOLELib.List)SetFolder.NewList();
+                    TDAPIOLELib.List xx = SetFolder.NewList();
 
                     if (xx != null)
                     {
@@ -830,7 +830,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                         f = (TDAPIOLELib.TestSetFolder)tsTreeMgr.get_NodeByPath(fpath + @"\");
 
 
-                    TDAPIOLELib.List list = (TDAPIOLELib.List)f.NewList();
+                    TDAPIOLELib.List list = f.NewList();
 
                     if (list != null)
                     {
@@ -891,7 +891,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 {
                     // An empty filter text returns all test sets of the folder. OTA list indices
                     // run from 1 to Count.
-                    TDAPIOLELib.List list = (TDAPIOLELib.List)tsFact.NewList(filter.Text);
+                    TDAPIOLELib.List list = tsFact.NewList(filter.Text);
 
                     if (list != null)
                     {
@@ -947,7 +947,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                         TreeNode m = new TreeNode(root.Name);
 
                         TestsTree.Nodes.Add(m);
-                        TDAPIOLELib.List ll = (TDAPIOLELib.List)root.NewList();
+                        TDAPIOLELib.List ll = root.NewList();
 
                         if (ll != null)
                         {
@@ -1001,7 +1001,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
                     if (folder != null)
                     {
-                        TDAPIOLELib.List list = (TDAPIOLELib.List)folder.NewList();
+                        TDAPIOLELib.List list = folder.NewList();
 
                         if (list != null)
                         {
@@ -1056,7 +1056,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 TDAPIOLELib.SubjectNode folder = (TDAPIOLELib.SubjectNode)treeMgr.get_NodeByPath(nodeFullPath + @"\");
                 TDAPIOLELib.TestFactory testFactory = (TDAPIOLELib.TestFactory)folder.TestFactory;
 
-                TDAPIOLELib.List list = (TDAPIOLELib.List)testFactory.NewList("");
+                TDAPIOLELib.List list = testFactory.NewList("");
                 if (list != null)
                 {
                     foreach (TDAPIOLELib.Test myChild in list)
