@@ -329,17 +329,17 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
 
                 System.Windows.Forms.Application.DoEvents();
-                int ch = 0;
-                // ch is the position of the test set with this exact name in the list.
-                if (IsResourceExits(tests, _linkedTestSetPath, out ch) == false)
+                int index;
+                // index is the position of the test set with this exact name in the list.
+                if (IsResourceExists(tests, _linkedTestSetPath, out index) == false)
                     return TDAPIOLELib.tagTDAPI_ERRORCODES.TDAPIERR_CMD_FAILED.ToString();
 
                 TDAPIOLELib.Test test = FindTestByName(_linkedTestPath, test_folder, @"\");
                 if (test == null)
                     return ((TDAPIOLELib.tagTDAPI_ERRORCODES)1380).ToString();
 
-                // OTA lists are 1-based, as the position in ch is.
-                TDAPIOLELib.TestSet tsSelected = (TDAPIOLELib.TestSet)tests[ch];
+                // OTA lists are 1-based, as the position in index is.
+                TDAPIOLELib.TestSet tsSelected = (TDAPIOLELib.TestSet)tests[index];
                 TDAPIOLELib.TSTestFactory tsTestFactory = (TDAPIOLELib.TSTestFactory)tsSelected.TSTestFactory;
                 TDAPIOLELib.TDFilter filter = (TDAPIOLELib.TDFilter)tsTestFactory.Filter;
                 // Filtering on test_id limits the list to instances of this one test inside the
@@ -426,17 +426,17 @@ namespace TELLAVEL.VelvoVex.DorveVo
         public string UpdateTestRunLog(string TestReportFilename)
         {
             string temp = string.Empty;
-            TestLogFile cWReader = null;
+            TestLogFile testLog = null;
 
             try
             {
                 System.Windows.Forms.Application.DoEvents();
-                cWReader = new TestLogFile(TestReportFilename);
+                testLog = new TestLogFile(TestReportFilename);
                 System.Windows.Forms.Application.DoEvents();
 
                 // This consumes LinkedTestSetPath and LinkedTestPath through UpdateTestSetNode.
                 // Both must be reset to full "folder\leaf" paths before the next call.
-                temp = UpdateTestSetNode(cWReader.Properties.Status, cWReader.Properties.StartTime, cWReader.Properties.EndTime);
+                temp = UpdateTestSetNode(testLog.Properties.Status, testLog.Properties.StartTime, testLog.Properties.EndTime);
                 System.Windows.Forms.Application.DoEvents();
 
             }
@@ -447,8 +447,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
             }
             finally
             {
-                if (cWReader != null)
-                    cWReader.Close();
+                if (testLog != null)
+                    testLog.Close();
             }
 
             return temp;
@@ -538,14 +538,14 @@ namespace TELLAVEL.VelvoVex.DorveVo
         /// Returns true on the first test set with an exactly equal, case-sensitive name, with the
         /// 1-based position of that match in the out value.
         /// </summary>
-        private bool IsResourceExits(TDAPIOLELib.List listT, string selectedTestset, out int inde)
+        private bool IsResourceExists(TDAPIOLELib.List list, string selectedTestset, out int index)
         {
-            inde = 0;
+            index = 0;
             try
             {
-                foreach (TDAPIOLELib.TestSet myTestSet in listT)
+                foreach (TDAPIOLELib.TestSet myTestSet in list)
                 {
-                    inde = inde + 1;
+                    index = index + 1;
                     if
                     (myTestSet.Name.Equals(selectedTestset))
                     {
@@ -600,12 +600,12 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 TDAPIOLELib.IList rootNodeList = trMgr.get_RootList((short)TDAPIOLELib.TDTreeNodeType.TDT_SUBJECT);
                 String moduleName = rootNodeList[2].ToString();
                 TDAPIOLELib.ISubjectNode moduleRoot = (TDAPIOLELib.ISubjectNode)trMgr.get_RootList((short)TDAPIOLELib.TDTreeNodeType.TDT_SUBJECT);
-                foreach (var voidMdule in rootNodeList)
+                foreach (var moduleNode in rootNodeList)
                 {
                     // The node named "Subject" replaces the initial value when it is present.
                     // Otherwise the cast of the whole list on the line above stands.
-                    if (voidMdule.ToString() == "Subject")
-                        moduleRoot = (TDAPIOLELib.ISubjectNode)voidMdule;
+                    if (moduleNode.ToString() == "Subject")
+                        moduleRoot = (TDAPIOLELib.ISubjectNode)moduleNode;
                 }
                 return moduleRoot;
             }
@@ -699,17 +699,16 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
 
                     System.Windows.Forms.Application.DoEvents();
-                    // IsResourceExits resets ch, so this starting value is overwritten. After a
-                    // match ch is the position of the test set with the exact name.
-                    int ch = 1;
+                    // After a match index is the position of the test set with the exact name.
+                    int index;
 
-                    if (IsResourceExits(tests, _linkedTestSetPath, out ch) == false)
+                    if (IsResourceExists(tests, _linkedTestSetPath, out index) == false)
                         return TDAPIOLELib.tagTDAPI_ERRORCODES.TDAPIERR_CMD_FAILED.ToString();
 
                     TDAPIOLELib.TestSet tsSelected;
 
-                    if (ch > 0)
-                        tsSelected = (TDAPIOLELib.TestSet)tests[ch];
+                    if (index > 0)
+                        tsSelected = (TDAPIOLELib.TestSet)tests[index];
                     else
                         tsSelected = (TDAPIOLELib.TestSet)tests[1];
 
@@ -772,27 +771,27 @@ namespace TELLAVEL.VelvoVex.DorveVo
                 {
                     TDAPIOLELib.TestSetTreeManager tsTreeMgr = (TDAPIOLELib.TestSetTreeManager)QCCont.TestSetTreeManager;
                     TDAPIOLELib.TestSetFolder SetFolder = (TDAPIOLELib.TestSetFolder)tsTreeMgr.Root;
-                    TreeNode m = new TreeNode(SetFolder.Name);
-                    TestSetsTree.Nodes.Add(m);
-                    TDAPIOLELib.List xx = SetFolder.NewList();
+                    TreeNode rootNode = new TreeNode(SetFolder.Name);
+                    TestSetsTree.Nodes.Add(rootNode);
+                    TDAPIOLELib.List list = SetFolder.NewList();
 
-                    if (xx != null)
+                    if (list != null)
                     {
-                        foreach (TDAPIOLELib.TestSetFolder myChild in xx)
+                        foreach (TDAPIOLELib.TestSetFolder myChild in list)
                         {
                             // Child names act as node keys through TreeNode.Name. A repeated name
                             // is skipped, so only the first folder of that name is shown.
-                            if (m.Nodes.Find(myChild.Name, false).Length == 0)
+                            if (rootNode.Nodes.Find(myChild.Name, false).Length == 0)
                             {
                                 TreeNode newNode = new TreeNode(myChild.Name);
                                 newNode.Name = myChild.Name;
                                 newNode.ImageIndex = 0;
                                 newNode.SelectedImageIndex = newNode.ImageIndex;
-                                m.Nodes.Add(newNode);
+                                rootNode.Nodes.Add(newNode);
                             }
                         }
                     }
-                    m.Expand();
+                    rootNode.Expand();
                 }
 
             }
@@ -944,29 +943,29 @@ namespace TELLAVEL.VelvoVex.DorveVo
 
                     if (root != null)
                     {
-                        TreeNode m = new TreeNode(root.Name);
+                        TreeNode rootNode = new TreeNode(root.Name);
 
-                        TestsTree.Nodes.Add(m);
-                        TDAPIOLELib.List ll = root.NewList();
+                        TestsTree.Nodes.Add(rootNode);
+                        TDAPIOLELib.List list = root.NewList();
 
-                        if (ll != null)
+                        if (list != null)
                         {
-                            foreach (TDAPIOLELib.SubjectNode myChild in ll)
+                            foreach (TDAPIOLELib.SubjectNode myChild in list)
                             {
 
-                                if ((myChild != null) && m.Nodes.Find(myChild.Name, false).Length == 0)
+                                if ((myChild != null) && rootNode.Nodes.Find(myChild.Name, false).Length == 0)
                                 {
                                     TreeNode newNode = new TreeNode(myChild.Name);
                                     newNode.Name = myChild.Name;
                                     newNode.ImageIndex = 0;
                                     // The selected image is taken from the parent's index, which
                                     // is the default 0, not from the new node's own index.
-                                    newNode.SelectedImageIndex = m.ImageIndex;
-                                    m.Nodes.Add(newNode);
+                                    newNode.SelectedImageIndex = rootNode.ImageIndex;
+                                    rootNode.Nodes.Add(newNode);
                                 }
                             }
                         }
-                        m.ExpandAll();
+                        rootNode.ExpandAll();
                     }
                 }
 
