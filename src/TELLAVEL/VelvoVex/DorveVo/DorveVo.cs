@@ -229,13 +229,7 @@ namespace TELLAVEL.VelvoVex.DorveVo
         {
             try
             {
-                string result = String.Empty;
-
-                result = Connect();
-
-                if (!String.IsNullOrEmpty(result))
-                    return result;
-                return result;
+                return Connect();
             }
             catch (Exception ex)
             {
@@ -248,19 +242,12 @@ namespace TELLAVEL.VelvoVex.DorveVo
         {
             try
             {
-                string result = String.Empty;
-
-                result = Connect();
+                string result = Connect();
 
                 if (!String.IsNullOrEmpty(result))
                     return result;
 
-                result = ConnectProject(domain, project);
-
-                if (!String.IsNullOrEmpty(result))
-                    return result;
-
-                return result;
+                return ConnectProject(domain, project);
             }
             catch (Exception ex)
             {
