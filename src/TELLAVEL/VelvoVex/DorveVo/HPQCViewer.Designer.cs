@@ -33,8 +33,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.txtlinkedtovalue = new TA.CustomControls.AATextBox();
             this.aaLabel3 = new TA.CustomControls.AALabel();
             this.cmbProjects = new TA.CustomControls.AACombobox();
-            this.lblproject = new TA.CustomControls.AALabel();
             this.lblDomain = new TA.CustomControls.AALabel();
+            this.lblProject = new TA.CustomControls.AALabel();
             this.cmbDomains = new TA.CustomControls.AACombobox();
             this.PnlLink = new TA.CustomControls.AAPanel();
             this.aaLabel2 = new TA.CustomControls.AALabel();
@@ -56,8 +56,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.pnlHPQCViewerHeader.Controls.Add(this.picHpqcClose);
             this.pnlHPQCViewerHeader.Controls.Add(this.PnlLink);
             this.pnlHPQCViewerHeader.Controls.Add(this.cmbDomains);
+            this.pnlHPQCViewerHeader.Controls.Add(this.lblProject);
             this.pnlHPQCViewerHeader.Controls.Add(this.lblDomain);
-            this.pnlHPQCViewerHeader.Controls.Add(this.lblproject);
             this.pnlHPQCViewerHeader.Controls.Add(this.cmbProjects);
             this.pnlHPQCViewerHeader.Controls.Add(this.aaLabel3);
             this.pnlHPQCViewerHeader.Controls.Add(this.txtlinkedtovalue);
@@ -139,19 +139,6 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.cmbProjects.TabIndex = 3;
             this.cmbProjects.ToolTip = "";
             // 
-            // lblproject
-            // 
-            this.lblproject.AutoSize = true;
-            this.lblproject.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(230)))));
-            this.lblproject.DoNotChangeFont = false;
-            this.lblproject.Font = new System.Drawing.Font("Arial Unicode MS", 8F);
-            this.lblproject.ForeColor = System.Drawing.Color.Black;
-            this.lblproject.Location = new System.Drawing.Point(17, 36);
-            this.lblproject.Name = "lblproject";
-            this.lblproject.Size = new System.Drawing.Size(45, 14);
-            this.lblproject.TabIndex = 0;
-            this.lblproject.Text = "Domain";
-            // 
             // lblDomain
             // 
             this.lblDomain.AutoSize = true;
@@ -159,11 +146,24 @@ namespace TELLAVEL.VelvoVex.DorveVo
             this.lblDomain.DoNotChangeFont = false;
             this.lblDomain.Font = new System.Drawing.Font("Arial Unicode MS", 8F);
             this.lblDomain.ForeColor = System.Drawing.Color.Black;
-            this.lblDomain.Location = new System.Drawing.Point(17, 67);
+            this.lblDomain.Location = new System.Drawing.Point(17, 36);
             this.lblDomain.Name = "lblDomain";
-            this.lblDomain.Size = new System.Drawing.Size(43, 14);
-            this.lblDomain.TabIndex = 1;
-            this.lblDomain.Text = "Project";
+            this.lblDomain.Size = new System.Drawing.Size(45, 14);
+            this.lblDomain.TabIndex = 0;
+            this.lblDomain.Text = "Domain";
+            // 
+            // lblProject
+            // 
+            this.lblProject.AutoSize = true;
+            this.lblProject.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(230)))));
+            this.lblProject.DoNotChangeFont = false;
+            this.lblProject.Font = new System.Drawing.Font("Arial Unicode MS", 8F);
+            this.lblProject.ForeColor = System.Drawing.Color.Black;
+            this.lblProject.Location = new System.Drawing.Point(17, 67);
+            this.lblProject.Name = "lblProject";
+            this.lblProject.Size = new System.Drawing.Size(43, 14);
+            this.lblProject.TabIndex = 1;
+            this.lblProject.Text = "Project";
             // 
             // cmbDomains
             // 
@@ -320,8 +320,8 @@ namespace TELLAVEL.VelvoVex.DorveVo
         #endregion
 
         private TA.CustomControls.AAPanel pnlHPQCViewerHeader;
-        private TA.CustomControls.AALabel lblproject;
         private TA.CustomControls.AALabel lblDomain;
+        private TA.CustomControls.AALabel lblProject;
         public TA.CustomControls.AACombobox cmbDomains;
         public TA.CustomControls.AACombobox cmbProjects;
         public TA.CustomControls.AATextBox txtlinkedtovalue;
